@@ -794,9 +794,9 @@ namespace mivaria
                 if (target != null && target.NodeType == RdpTreeNode.NodeTypes.Group)
                 {
                     // The node leaves its old parent before it is added to the target, and Group
-                    // is pointed at the target's Name.
+                    // is pointed at the target's Name, or left empty for the root.
                     node.Parent.Nodes.Remove(node);
-                    node.Group = target.Name;
+                    node.Group = target.Name != "hosts" ? target.Name : string.Empty;
                     target.Nodes.Add(node);
                     treeView.Sort();
                     target.Expand();
@@ -816,9 +816,10 @@ namespace mivaria
             if (MessageBox.Show("Do you want to delete " + treeView.SelectedNode.Text + " and all of its content?", "Confirm delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 RdpTreeNode rdpNode = (RdpTreeNode)treeView.SelectedNode;
-                // The file entry is removed before the node leaves the tree.
-                IOXml.RemoveRdpTreeNode(GlobalVariables.xmlConfigurationFile, ref rdpNode);
+                // The node leaves the tree before its file entry is removed, because leaving the
+                // tree collapses an expanded group, and the collapse saves it again.
                 treeView.SelectedNode.Remove();
+                IOXml.RemoveRdpTreeNode(GlobalVariables.xmlConfigurationFile, ref rdpNode);
             }
         }
 
