@@ -192,6 +192,10 @@ namespace mivaria
                 if (pairs.Length == 5)
                 {
                     this.WindowState = pairs[0] == "maximized" ? FormWindowState.Maximized : FormWindowState.Normal;
+                    // Under Mono a window state change here stacks the menu under the host panels;
+                    // showing it again puts it back on top.
+                    splitContainerMenu.Hide();
+                    splitContainerMenu.Show();
 
                     bool canParse = true;
                     int top = 0; int left = 0; int width = 0; int height = 0;
@@ -606,6 +610,15 @@ namespace mivaria
             {
                 RdpAxDisconnect(this.activeRdpAx);
             }
+        }
+
+        private void treeView_MouseDown(object sender, MouseEventArgs e)
+        {
+            // Mono opens a node's context menu before NodeMouseClick, so a right click selects its
+            // node here already, for the menu's Opening handler.
+            TreeNode node = treeView.GetNodeAt(e.X, e.Y);
+            if (e.Button == MouseButtons.Right && node != null)
+                treeView.SelectedNode = node;
         }
 
         private void treeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)

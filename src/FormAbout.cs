@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
@@ -18,7 +19,15 @@ namespace mivaria
 
         private void linkLabelWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Process.Start(GlobalVariables.websiteURL);
+            try
+            {
+                Process.Start(GlobalVariables.websiteURL);
+            }
+            catch (Win32Exception ex)
+            {
+                // No program here opens web addresses, as under Mono on Linux
+                Debug.WriteToLog("linkLabelWebsite_LinkClicked: " + ex.Message);
+            }
         }
     }
 }

@@ -58,6 +58,7 @@ namespace mivaria
             this.textBoxMenuWidth.Name = "textBoxMenuWidth";
             this.textBoxMenuWidth.Size = new System.Drawing.Size(60, 20);
             this.textBoxMenuWidth.TabIndex = 1;
+            this.textBoxMenuWidth.TextChanged += new System.EventHandler(this.textBoxMenuWidth_TextChanged);
             // 
             // labelBackgroundImage
             // 

@@ -30,6 +30,19 @@ namespace mivaria
             }
         }
 
+        private void textBoxMenuWidth_TextChanged(object sender, EventArgs e)
+        {
+            // Set background colour
+            if (Validator.ValidateMenuWidth(textBoxMenuWidth.Text))
+            {
+                textBoxMenuWidth.BackColor = SystemColors.Window;
+            }
+            else
+            {
+                textBoxMenuWidth.BackColor = Color.Red;
+            }
+        }
+
         /// <summary>
         /// Validate and save before exit
         /// </summary>
@@ -39,10 +52,10 @@ namespace mivaria
             if (DialogResult != DialogResult.OK)
                 return;
 
-            // A bad menu width is marked red and keeps the dialog open with its values intact
+            // A bad menu width, marked red as it is typed, keeps the dialog open with its values
+            // intact
             if (!Validator.ValidateMenuWidth(textBoxMenuWidth.Text))
             {
-                textBoxMenuWidth.BackColor = Color.Red;
                 e.Cancel = true;
                 return;
             }

@@ -77,6 +77,21 @@ namespace mivaria.Tests
             Assert.True(node.RDP.AdvancedSettings8.ConnectToServerConsole);
         }
 
+        [Fact]
+        public void Closing_WithSessionOpen_AsksFirst()
+        {
+            RdpTreeNode node = StartWithHost(Listen());
+            DoubleClick(node);
+            WaitConnected(node);
+            string said = null;
+            Expect("Quit", f => { said = MessageText(f); Press(f, "No"); });
+
+            form.Close();
+
+            Assert.Equal("You have 1 hosts connected, do you want to quit anyway?", said);
+            Assert.True(form.Visible);
+        }
+
         [Theory]
         [InlineData("localhost", "Could not connect to localhost, possible network issue")]
         [InlineData("no-such-host.invalid", "Could not find no-such-host.invalid, possible DNS lookup failure")]

@@ -39,6 +39,22 @@ namespace mivaria.Tests
         }
 
         [Fact]
+        public void RightClick_SelectsHostBeforeItsMenuOpens()
+        {
+            WriteConfig("", Host("h1", "web", "", 3389));
+            Start();
+            Select("Hosts");
+            Rectangle bounds = Node("web").Bounds;
+
+            // Mono raises these in this order, before NodeMouseClick
+            Call("treeView_MouseDown", Tree, new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0));
+            Call("contextMenuStripHost_Opening", null, new System.ComponentModel.CancelEventArgs());
+
+            Assert.Equal("web", Tree.SelectedNode.Text);
+            Assert.True(Field<ToolStripMenuItem>("editHostToolStripMenuItem").Enabled);
+        }
+
+        [Fact]
         public void CreateHost_SavesItInSelectedGroup()
         {
             WriteConfig(Group("g1", "Servers"), "");
