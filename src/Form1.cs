@@ -363,10 +363,10 @@ namespace mivaria
 
                 // The remote desktop size is taken from the current panel size, so the new session
                 // fills the visible area.
-                this.activeRdpAx.Width = splitContainerInner.Panel2.Width;
-                this.activeRdpAx.Height = splitContainerInner.Panel2.Height;
-                this.activeRdpAx.DesktopWidth = this.activeRdpAx.Width;
-                this.activeRdpAx.DesktopHeight = this.activeRdpAx.Height;
+                ((RdpAx)sender).Width = splitContainerInner.Panel2.Width;
+                ((RdpAx)sender).Height = splitContainerInner.Panel2.Height;
+                ((RdpAx)sender).DesktopWidth = ((RdpAx)sender).Width;
+                ((RdpAx)sender).DesktopHeight = ((RdpAx)sender).Height;
                 ((RdpAx)sender).Connect();
                 ((RdpAx)sender).Show();
             }

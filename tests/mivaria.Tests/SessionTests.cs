@@ -66,6 +66,25 @@ namespace mivaria.Tests
         }
 
         [Fact]
+        public void Reconnect_FromMenu_WorksOnHostNotInFront()
+        {
+            int port = Listen();
+            WriteConfig("", Host("h1", "web", "", port) + Host("h2", "mail", "", port));
+            Start();
+            DoubleClick(Node("web"));
+            WaitConnected(Node("web"));
+            DoubleClick(Node("mail"));
+            WaitConnected(Node("mail"));
+            Select("mail");
+            Call("disconnectToolStripMenuItem_Click");
+
+            Select("web");
+            Call("reconnectToolStripMenuItem_Click");
+
+            WaitFor(() => Node("web").RDP.Connected == 1);
+        }
+
+        [Fact]
         public void ConnectToConsole_TitlesWindowWithConsole()
         {
             RdpTreeNode node = StartWithHost(Listen());
