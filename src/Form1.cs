@@ -22,8 +22,9 @@ namespace mivaria
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Incremented on every connect event and decremented on every disconnect event; the
-        /// closing prompt uses it to count how many hosts are still connected.
+        /// Incremented on every connect event and decremented on the disconnect event of a host
+        /// that had connected; the closing prompt uses it to count how many hosts are still
+        /// connected.
         /// </summary>
         private int connectedRdpCount = 0;
         /// <summary>
@@ -118,7 +119,9 @@ namespace mivaria
             }
 
             // Runs only after the file has been found, picked or created. If the user declined to
-            // create one, Close() has already been requested.
+            // create one, Close() has already been requested and no file is written.
+            if (!File.Exists(GlobalVariables.xmlConfigurationFile))
+                return;
             InitializeTreeView();
 
             if (GlobalVariables.checkForUpdateAtStart)
@@ -233,7 +236,9 @@ namespace mivaria
             }
             else
             {
-                Close();
+                // Under Mono, closing during Load disposes the form before Application.Run shows
+                // it, so the close waits for the message loop.
+                BeginInvoke(new MethodInvoker(Close));
             }
         }
 
@@ -331,6 +336,7 @@ namespace mivaria
         private void rdp_OnConnected(object sender, EventArgs e)
         {
             connectedRdpCount++;
+            ((RdpAx)sender).HasConnected = true;
             // Finds the node by the control's name. There is exactly one match because node names
             // are generated as unique guids.
             TreeNode[] searchResults = treeView.Nodes.Find(((RdpAx)sender).Name, true);
@@ -342,9 +348,14 @@ namespace mivaria
 
         private void rdp_OnDisconnected(object sender, AxMSTSCLib.IMsTscAxEvents_OnDisconnectedEvent e)
         {
-            // Runs for every disconnect, including the one a reconnect starts on purpose. The next
-            // connect event adds the count back.
-            connectedRdpCount--;
+            // Counts down only for a host that had connected, including the disconnect a
+            // reconnect starts on purpose. A failed connection never raised a connect event, and
+            // the next connect event adds the count back.
+            if (((RdpAx)sender).HasConnected)
+            {
+                ((RdpAx)sender).HasConnected = false;
+                connectedRdpCount--;
+            }
 
             // RdpAxReconnect sets this flag just before it disconnects, so this disconnect is
             // followed by a new connection instead of a prompt.
@@ -829,6 +840,13 @@ namespace mivaria
             if (MessageBox.Show("Do you want to delete " + treeView.SelectedNode.Text + " and all of its content?", "Confirm delete", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 RdpTreeNode rdpNode = (RdpTreeNode)treeView.SelectedNode;
+                // Connected hosts in the group and its subgroups are disconnected before their
+                // nodes are removed, as Delete host does for one host.
+                foreach (RdpAx rdp in splitContainerInner.Panel2.Controls)
+                {
+                    if (rdpNode.Nodes.Find(rdp.Name, true).Length > 0)
+                        RdpAxDisconnect(rdp);
+                }
                 // The node leaves the tree before its file entry is removed, because leaving the
                 // tree collapses an expanded group, and the collapse saves it again.
                 treeView.SelectedNode.Remove();

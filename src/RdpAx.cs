@@ -17,6 +17,17 @@ namespace mivaria
             set { _isConnected = value; }
         }
 
+        /// <summary>
+        /// Set by the form when the host raises its connect event, and cleared by the form on the
+        /// next disconnect event, so a failed connection is not counted as a disconnected host.
+        /// </summary>
+        bool _hasConnected;
+        public bool HasConnected
+        {
+            get { return _hasConnected; }
+            set { _hasConnected = value; }
+        }
+
         string _name = "";
         public string Name
         {

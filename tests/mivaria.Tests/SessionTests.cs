@@ -111,6 +111,25 @@ namespace mivaria.Tests
             Assert.True(form.Visible);
         }
 
+        [Fact]
+        public void Closing_AfterFailedConnection_CountsOnlyConnectedHosts()
+        {
+            WriteConfig("", Host("h1", "closed", "", ClosedPort()) + Host("h2", "web", "", Listen()));
+            Start();
+            bool failed = false;
+            Expect("Disconnected", f => { failed = true; Press(f, "No"); });
+            DoubleClick(Node("closed"));
+            WaitFor(() => failed);
+            DoubleClick(Node("web"));
+            WaitConnected(Node("web"));
+            string said = null;
+            Expect("Quit", f => { said = MessageText(f); Press(f, "No"); });
+
+            form.Close();
+
+            Assert.Equal("You have 1 hosts connected, do you want to quit anyway?", said);
+        }
+
         [Theory]
         [InlineData("localhost", "Could not connect to localhost, possible network issue")]
         [InlineData("no-such-host.invalid", "Could not find no-such-host.invalid, possible DNS lookup failure")]

@@ -43,6 +43,17 @@ namespace mivaria.Tests
         }
 
         [Fact]
+        public void Start_WithoutConfigurationFile_DecliningClosesWithoutFile()
+        {
+            Expect("File not found", f => Press(f, "Cancel"));
+            Expect("Create new configuration file", f => Press(f, "No"));
+            Start();
+
+            Assert.True(form.IsDisposed);
+            Assert.False(File.Exists(ConfigFile));
+        }
+
+        [Fact]
         public void DebugArgument_TitlesWindowAndWritesLog()
         {
             WriteConfig("", "");

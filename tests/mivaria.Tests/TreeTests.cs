@@ -120,16 +120,21 @@ namespace mivaria.Tests
         }
 
         [Fact]
-        public void DeleteGroup_RemovesSubgroupsAndTheirHosts()
+        public void DeleteGroup_RemovesSubgroupsAndTheirHostsAndDisconnectsThem()
         {
             WriteConfig(Group("g1", "Servers") + Group("g2", "Inner", "g1") + Group("g3", "Other"),
-                Host("h1", "web", "g1", 3389) + Host("h2", "deep", "g2", 3389) + Host("h3", "mail", "g3", 3389));
+                Host("h1", "web", "g1", 3389) + Host("h2", "deep", "g2", Listen()) + Host("h3", "mail", "g3", 3389));
             Start();
+            RdpTreeNode deep = Select("deep");
+            Call("connectToolStripMenuItem_Click");
+            WaitFor(() => deep.ImageKey == "server.ico");
             Select("Servers");
             Expect("Confirm delete", f => Press(f, "Yes"));
 
             Call("deleteGroupToolStripMenuItem_Click");
 
+            Assert.False(deep.RDP.IsConnected);
+            Assert.Equal("mivaria", form.Text);
             Restart();
             Assert.False(Exists("Inner"));
             Assert.False(Exists("deep"));
