@@ -28,11 +28,11 @@ namespace mivaria
         /// </summary>
         private int connectedRdpCount = 0;
         /// <summary>
-        /// The host control that is currently in front. It is set to null when that host
-        /// disconnects, and the reconnect, disconnect and title code all check for null before
-        /// using it.
+        /// The host control that is currently in front, null until a host is shown. It is set to
+        /// null when that host disconnects, and the reconnect, disconnect and title code all check
+        /// for null before using it.
         /// </summary>
-        private RdpAx activeRdpAx = new RdpAx();
+        private RdpAx activeRdpAx = null;
 
         /// <summary>
         /// Matches Control.Focus (no arguments, returns bool), so focus can be queued with
@@ -86,8 +86,10 @@ namespace mivaria
             // the key or the value is missing, the default location is kept.
             if (rk != null && rk.GetValue("ConfigurationFile") != null)
             {
-                GlobalVariables.xmlConfigurationFile = Registry.CurrentUser.OpenSubKey("Software\\Sample Vendor\\mivaria").GetValue("ConfigurationFile").ToString();
+                GlobalVariables.xmlConfigurationFile = rk.GetValue("ConfigurationFile").ToString();
             }
+            if (rk != null)
+                rk.Close();
 
             // Preferences load before the configuration file is checked, so window size and menu
             // settings are already in place while the file dialogs are showing.
@@ -106,6 +108,7 @@ namespace mivaria
                         // again.
                         RegistryKey createKey = Registry.CurrentUser.CreateSubKey("Software\\Sample Vendor\\mivaria");
                         createKey.SetValue("ConfigurationFile", GlobalVariables.xmlConfigurationFile);
+                        createKey.Close();
                     }
                     else
                     {
@@ -383,15 +386,19 @@ namespace mivaria
             }
             else
             {
+                // When the visible host drops, the title returns to the base text.
+                if (this.activeRdpAx == ((RdpAx)sender)) { this.activeRdpAx = null; UpdateFormTitle(""); }
+
                 TreeNode[] searchResults = treeView.Nodes.Find(((RdpAx)sender).Name, true);
+                // A deleted host's control has already left the panel, and its disconnect event can
+                // arrive after its node is gone.
+                if (searchResults.Length == 0)
+                    return;
                 searchResults[0].ImageKey = "serverOffline.ico";
                 searchResults[0].SelectedImageKey = "serverOffline.ico";
 
                 // The numeric reason is logged for every disconnect that is not a reconnect.
                 Debug.WriteToLog(searchResults[0].Text + " was disconnected, the reason was " + e.discReason.ToString());
-
-                // When the visible host drops, the title returns to the base text.
-                if (this.activeRdpAx == ((RdpAx)sender)) { this.activeRdpAx = null; UpdateFormTitle(""); }
 
                 // Quick-connect hosts exist only in the tree. Once disconnected, both the node and
                 // its control are removed for good.
@@ -399,6 +406,7 @@ namespace mivaria
                 {
                     treeView.Nodes["quick"].Nodes.Remove(searchResults[0]);
                     ((RdpAx)sender).Parent.Controls.Remove(((RdpAx)sender));
+                    ((RdpAx)sender).Dispose();
                 }
                 else
                 {
@@ -814,8 +822,9 @@ namespace mivaria
                 RdpTreeNode target = (RdpTreeNode)((TreeView)sender).GetNodeAt(loc);
                 RdpTreeNode node = (RdpTreeNode)e.Data.GetData(typeof(RdpTreeNode));
 
-                //Drag and drop only works for groups
-                if (target != null && target.NodeType == RdpTreeNode.NodeTypes.Group)
+                //Drag and drop only works for groups, and never onto the node itself or its own subgroups
+                if (target != null && target.NodeType == RdpTreeNode.NodeTypes.Group &&
+                    target != node && node.Nodes.Find(target.Name, true).Length == 0)
                 {
                     // The node leaves its old parent before it is added to the target, and Group
                     // is pointed at the target's Name, or left empty for the root.
@@ -841,11 +850,15 @@ namespace mivaria
             {
                 RdpTreeNode rdpNode = (RdpTreeNode)treeView.SelectedNode;
                 // Connected hosts in the group and its subgroups are disconnected before their
-                // nodes are removed, as Delete host does for one host.
-                foreach (RdpAx rdp in splitContainerInner.Panel2.Controls)
+                // nodes are removed, and their controls leave the panel, as Delete host does for
+                // one host.
+                foreach (RdpAx rdp in splitContainerInner.Panel2.Controls.Cast<RdpAx>().ToList())
                 {
                     if (rdpNode.Nodes.Find(rdp.Name, true).Length > 0)
+                    {
                         RdpAxDisconnect(rdp);
+                        splitContainerInner.Panel2.Controls.Remove(rdp);
+                    }
                 }
                 // The node leaves the tree before its file entry is removed, because leaving the
                 // tree collapses an expanded group, and the collapse saves it again.
@@ -863,9 +876,11 @@ namespace mivaria
                 //Don't remove non-unique nodes
                 if (searchResult.Length == 1)
                 {
-                    // A connected host is disconnected before its node is removed.
+                    // A connected host is disconnected before its node is removed, and its control
+                    // leaves the panel.
                     if (((RdpTreeNode)treeView.SelectedNode).RDP.IsConnected)
                         RdpAxDisconnect(((RdpTreeNode)treeView.SelectedNode).RDP);
+                    splitContainerInner.Panel2.Controls.Remove(((RdpTreeNode)treeView.SelectedNode).RDP);
 
                     RdpTreeNode rdpNode = (RdpTreeNode) treeView.SelectedNode;
                     IOXml.RemoveRdpTreeNode(GlobalVariables.xmlConfigurationFile, ref rdpNode);
@@ -1112,6 +1127,9 @@ namespace mivaria
             {
                 if (File.Exists(GlobalVariables.backgroundImagePath))
                 {
+                    // The image it replaces is released, so its file is not kept locked.
+                    if (splitContainerInner.Panel2.BackgroundImage != null)
+                        splitContainerInner.Panel2.BackgroundImage.Dispose();
                     splitContainerInner.Panel2.BackgroundImage =
                         System.Drawing.Image.FromFile(GlobalVariables.backgroundImagePath);
                 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace mivaria
@@ -267,9 +268,10 @@ namespace mivaria
 			XmlNode nodes = doc.SelectSingleNode("/mivaria/groups");
 			XmlNode node  = doc.SelectSingleNode("/mivaria/groups/group[@guid = " + XPathLiteral(guid) + "]");
 			
-			// first remove ny child groups we have
+			// first remove ny child groups we have; the lists are copied first, since removing nodes
+			// while a SelectNodes result is read can end it early
 			XmlNodeList childGroups = doc.SelectNodes("/mivaria/groups/group[@parent = " + XPathLiteral(guid) + "]");
-			foreach(XmlNode group in childGroups)
+			foreach(XmlNode group in childGroups.Cast<XmlNode>().ToList())
 			{
 				if(group.Attributes.GetNamedItem("guid") != null)
 				{
@@ -284,7 +286,7 @@ namespace mivaria
 			XmlNodeList childHosts = doc.SelectNodes("/mivaria/hosts/host[@group = " + XPathLiteral(guid) + "]");
 			// A host directly under this group. Hosts in subgroups were already removed by the
 			// recursive calls above.
-			foreach (XmlNode host in childHosts)
+			foreach (XmlNode host in childHosts.Cast<XmlNode>().ToList())
 			{
 				hosts.RemoveChild(host);
 			}

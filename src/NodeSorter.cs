@@ -27,7 +27,7 @@ namespace mivaria
                         return 1;
                 }
             }
-            else
+            else if (myTarget.NodeType != myOther.NodeType)
                 if (myTarget.NodeType == RdpTreeNode.NodeTypes.Default)
                     return -1;
                 else if (myOther.NodeType == RdpTreeNode.NodeTypes.Default)

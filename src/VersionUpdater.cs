@@ -81,6 +81,7 @@ namespace mivaria
 						}
 					}
 				}
+				reader.Close();
 				
 				Version appVersion = Assembly.GetExecutingAssembly().GetName().Version;
 				
@@ -139,6 +140,19 @@ namespace mivaria
 				}
 			}
 			catch(XmlException ex)
+			{
+				Debug.WriteToLog("CheckForNewVersionThread: " + ex.Message);
+			}
+			// A missing or malformed version in the release file
+			catch(FormatException ex)
+			{
+				Debug.WriteToLog("CheckForNewVersionThread: " + ex.Message);
+			}
+			catch(ArgumentException ex)
+			{
+				Debug.WriteToLog("CheckForNewVersionThread: " + ex.Message);
+			}
+			catch(OverflowException ex)
 			{
 				Debug.WriteToLog("CheckForNewVersionThread: " + ex.Message);
 			}

@@ -92,6 +92,18 @@ namespace mivaria.Tests
         }
 
         [Fact]
+        public void CheckForUpdates_LogsMalformedReleaseVersion()
+        {
+            WriteConfig("", "");
+            Start();
+            GlobalVariables.debugMode = true;
+            GlobalVariables.versionControlAddress = Serve("<releases><application name=\"mivaria\" version=\"next\" url=\"http://project-site.example\" /></releases>");
+
+            Call("checkForUpdatesToolStripMenuItem_Click");
+            WaitFor(() => File.Exists(GlobalVariables.debugLogFile) && File.ReadAllText(GlobalVariables.debugLogFile).Contains("CheckForNewVersionThread"));
+        }
+
+        [Fact]
         public void CheckForUpdates_ReportsUnreachableServer()
         {
             WriteConfig("", "");

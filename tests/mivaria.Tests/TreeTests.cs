@@ -39,6 +39,21 @@ namespace mivaria.Tests
         }
 
         [Fact]
+        public void DropGroup_OnItselfOrItsSubgroup_LeavesItInPlace()
+        {
+            WriteConfig(Group("g1", "Servers") + Group("g2", "Inner", "g1"), Host("h1", "deep", "g2", 3389));
+            Start();
+
+            Drop("Servers", "Servers");
+            Drop("Servers", "Inner");
+
+            Restart();
+            Assert.Equal("Hosts", Node("Servers").Parent.Text);
+            Assert.Equal("Servers", Node("Inner").Parent.Text);
+            Assert.Equal("Inner", Node("deep").Parent.Text);
+        }
+
+        [Fact]
         public void RightClick_SelectsHostBeforeItsMenuOpens()
         {
             WriteConfig("", Host("h1", "web", "", 3389));
@@ -115,6 +130,7 @@ namespace mivaria.Tests
             Call("deleteHostToolStripMenuItem_Click");
 
             Assert.False(node.RDP.IsConnected);
+            Assert.Null(node.RDP.Parent);
             Assert.False(Exists("web"));
             Assert.Equal(0, Saved("hosts"));
         }
@@ -122,8 +138,9 @@ namespace mivaria.Tests
         [Fact]
         public void DeleteGroup_RemovesSubgroupsAndTheirHostsAndDisconnectsThem()
         {
-            WriteConfig(Group("g1", "Servers") + Group("g2", "Inner", "g1") + Group("g3", "Other"),
-                Host("h1", "web", "g1", 3389) + Host("h2", "deep", "g2", Listen()) + Host("h3", "mail", "g3", 3389));
+            WriteConfig(Group("g1", "Servers") + Group("g2", "Inner", "g1") + Group("g4", "Second", "g1") + Group("g3", "Other"),
+                Host("h1", "web", "g1", 3389) + Host("h4", "db", "g1", 3389) + Host("h2", "deep", "g2", Listen())
+                + Host("h3", "mail", "g3", 3389));
             Start();
             RdpTreeNode deep = Select("deep");
             Call("connectToolStripMenuItem_Click");
@@ -134,6 +151,7 @@ namespace mivaria.Tests
             Call("deleteGroupToolStripMenuItem_Click");
 
             Assert.False(deep.RDP.IsConnected);
+            Assert.Null(deep.RDP.Parent);
             Assert.Equal("mivaria", form.Text);
             Restart();
             Assert.False(Exists("Inner"));
