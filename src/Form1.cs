@@ -164,12 +164,12 @@ namespace mivaria
             }
 
             //Load update server
-            String strVersionControlServer = string.Empty;
-            if (IOXml.GetPreferenceFromXml("updateserver", out strVersionControlServer))
+            String strUpdateServer = string.Empty;
+            if (IOXml.GetPreferenceFromXml("updateserver", out strUpdateServer))
             {
-                if (strVersionControlServer != string.Empty)
+                if (strUpdateServer != string.Empty)
                 {
-                    GlobalVariables.versionControlAddress = strVersionControlServer;
+                    GlobalVariables.updateServerAddress = strUpdateServer;
                 }
             }
             

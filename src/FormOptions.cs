@@ -17,7 +17,7 @@ namespace mivaria
             this.textBoxMenuWidth.Text = GlobalVariables.menuWidth.ToString();
             this.textBoxBackgroundImage.Text = GlobalVariables.backgroundImagePath;
             this.checkBoxCheckForUpdates.Checked = GlobalVariables.checkForUpdateAtStart;
-            this.textBoxUpdateServer.Text = GlobalVariables.versionControlAddress;
+            this.textBoxUpdateServer.Text = GlobalVariables.updateServerAddress;
             this.checkBoxPinMenu.Checked = GlobalVariables.pinMenuAtStart;
             this.checkBoxRememberWindowState.Checked = GlobalVariables.rememberWindowState;
         }
@@ -73,7 +73,7 @@ namespace mivaria
             GlobalVariables.checkForUpdateAtStart = checkBoxCheckForUpdates.Checked;
             IOXml.SetPreferenceInXml("checkforupdates", checkBoxCheckForUpdates.Checked ? "true" : "false");
 
-            GlobalVariables.versionControlAddress = textBoxUpdateServer.Text;
+            GlobalVariables.updateServerAddress = textBoxUpdateServer.Text;
             IOXml.SetPreferenceInXml("updateserver", textBoxUpdateServer.Text);
 
             GlobalVariables.pinMenuAtStart = checkBoxPinMenu.Checked;

@@ -16,7 +16,7 @@ namespace mivaria
         /// </summary>
         public static string xmlConfigurationFile = "mivaria.xml";
 
-        public static string versionControlAddress = "http://project-site.example";
+        public static string updateServerAddress = "http://project-site.example";
         public static string websiteURL = "http://project-site.example";
         public static int menuWidth = 200;
         /// <summary>

@@ -11,7 +11,7 @@ namespace mivaria
 {
 	
 	// This class is strictly an internal helper class for the application
-	// to connect to the version ns and determine if we have the latest
+	// to connect to the update server and determine if we have the latest
 	// version of the application
 	
 	internal class VersionUpdater
@@ -33,7 +33,7 @@ namespace mivaria
 		/// </summary>
 		public void CheckForNewVersion()
 		{
-			// what to do after the version ns is being connected to
+			// what to do after the update server is being connected to
 			ThreadStart t = new ThreadStart(CheckForNewVersionThread);
 			Thread workerThread = new Thread(t);
 			workerThread.Start();
@@ -44,14 +44,14 @@ namespace mivaria
 		{
 			try
 			{
-				if(GlobalVariables.versionControlAddress == string.Empty)
+				if(GlobalVariables.updateServerAddress == string.Empty)
 				{
 					MessageBox.Show("No update server set in mivaria.xml", "MivaRia");
 					return;
 				}
 				
 				// open the xml file
-				string curRoot = GlobalVariables.versionControlAddress;
+				string curRoot = GlobalVariables.updateServerAddress;
 				// A trailing slash is trimmed first, so "x/" and "x" both give ".../releases.xml".
 				XmlTextReader reader = new XmlTextReader(curRoot.TrimEnd('/') + "/releases.xml");
 				// The DTD of the downloaded file is skipped and not processed.

@@ -41,7 +41,7 @@ namespace mivaria.Tests
             GlobalVariables.rememberWindowState = false;
             GlobalVariables.backgroundImagePath = string.Empty;
             GlobalVariables.menuWidth = 200;
-            GlobalVariables.versionControlAddress = "http://project-site.example";
+            GlobalVariables.updateServerAddress = "http://project-site.example";
             GlobalVariables.defaultRdpPort = 3389;
         }
 

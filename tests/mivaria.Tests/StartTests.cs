@@ -68,7 +68,7 @@ namespace mivaria.Tests
         {
             WriteConfig("", "");
             Start();
-            GlobalVariables.versionControlAddress = Serve(File.ReadAllText("releases.xml"));
+            GlobalVariables.updateServerAddress = Serve(File.ReadAllText("releases.xml"));
             bool offered = false;
             Expect("New update", f => { offered = true; Press(f, "No"); });
 
@@ -82,7 +82,7 @@ namespace mivaria.Tests
             WriteConfig("", "");
             Start();
             string version = typeof(Form1).Assembly.GetName().Version.ToString();
-            GlobalVariables.versionControlAddress = Serve("<releases><application name=\"mivaria\" version=\"" + version + "\" url=\"http://project-site.example\" /></releases>");
+            GlobalVariables.updateServerAddress = Serve("<releases><application name=\"mivaria\" version=\"" + version + "\" url=\"http://project-site.example\" /></releases>");
             string said = null;
             Expect("No new updates", f => { said = MessageText(f); Press(f, "OK"); });
 
@@ -97,7 +97,7 @@ namespace mivaria.Tests
             WriteConfig("", "");
             Start();
             GlobalVariables.debugMode = true;
-            GlobalVariables.versionControlAddress = Serve("<releases><application name=\"mivaria\" version=\"next\" url=\"http://project-site.example\" /></releases>");
+            GlobalVariables.updateServerAddress = Serve("<releases><application name=\"mivaria\" version=\"next\" url=\"http://project-site.example\" /></releases>");
 
             Call("checkForUpdatesToolStripMenuItem_Click");
             WaitFor(() => File.Exists(GlobalVariables.debugLogFile) && File.ReadAllText(GlobalVariables.debugLogFile).Contains("CheckForNewVersionThread"));
@@ -108,7 +108,7 @@ namespace mivaria.Tests
         {
             WriteConfig("", "");
             Start();
-            GlobalVariables.versionControlAddress = "http://127.0.0.1:" + ClosedPort();
+            GlobalVariables.updateServerAddress = "http://127.0.0.1:" + ClosedPort();
             string said = null;
             Expect("A problem occured", f => { said = MessageText(f); Press(f, "OK"); });
 
