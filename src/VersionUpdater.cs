@@ -34,8 +34,7 @@ namespace mivaria
 		public void CheckForNewVersion()
 		{
 			// what to do after the update server is being connected to
-			ThreadStart t = new ThreadStart(CheckForNewVersionThread);
-			Thread workerThread = new Thread(t);
+			Thread workerThread = new Thread(new ThreadStart(CheckForNewVersionThread));
 			workerThread.Start();
 			
 		}
@@ -51,15 +50,14 @@ namespace mivaria
 				}
 				
 				// open the xml file
-				string curRoot = GlobalVariables.updateServerAddress;
 				// A trailing slash is trimmed first, so "x/" and "x" both give ".../releases.xml".
-				XmlTextReader reader = new XmlTextReader(curRoot.TrimEnd('/') + "/releases.xml");
+				XmlTextReader reader = new XmlTextReader(GlobalVariables.updateServerAddress.TrimEnd('/') + "/releases.xml");
 				// The DTD of the downloaded file is skipped and not processed.
 				reader.DtdProcessing = DtdProcessing.Ignore;
 				reader.MoveToContent();
 				
 				Version newVersion = null;
-				string l_address = "";
+				string releaseUrl = "";
 				
 				while(reader.Read())
 				{
@@ -75,7 +73,7 @@ namespace mivaria
 								reader.MoveToAttribute("version");
 								newVersion = new Version( reader.Value );
 								reader.MoveToAttribute("url");
-								l_address = reader.Value;
+								releaseUrl = reader.Value;
 								break;
 							}
 						}
@@ -100,14 +98,14 @@ namespace mivaria
 						Uri releaseUri;
 						// Only an absolute http or https address is opened, so the release file
 						// cannot launch a local program or another scheme through the shell.
-						if (Uri.TryCreate(l_address, UriKind.Absolute, out releaseUri) &&
+						if (Uri.TryCreate(releaseUrl, UriKind.Absolute, out releaseUri) &&
 						    (releaseUri.Scheme == Uri.UriSchemeHttp || releaseUri.Scheme == Uri.UriSchemeHttps))
 						{
 							Process.Start(releaseUri.AbsoluteUri);
 						}
 						else
 						{
-							Debug.WriteToLog("CheckForNewVersionThread: release url is not a web address: " + l_address);
+							Debug.WriteToLog("CheckForNewVersionThread: release url is not a web address: " + releaseUrl);
 						}
 					}
 				}
