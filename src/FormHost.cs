@@ -79,14 +79,13 @@ namespace mivaria
             // Options arrive as a decimal number and are read bit by bit from the lowest bit up.
             // Int32.Parse throws on empty or non-numeric text. A negative value becomes a 32-digit
             // two's complement string, and any bit above 22 has no case, so it is ignored.
-            var m = Convert.ToString(Int32.Parse(options), 2);
+            var optionsBinary = Convert.ToString(Int32.Parse(options), 2);
 
-            for (int i = 0; i < m.Length; ++i)
+            for (int i = 0; i < optionsBinary.Length; ++i)
             {
-                if (m[m.Length - 1 - i] == '1')
+                if (optionsBinary[optionsBinary.Length - 1 - i] == '1')
                 {
-                    int j = i;
-                    switch (j)
+                    switch (i)
                     {
                         // Bits 0 to 2 pick the audio mode. If more than one is set, the highest
                         // set bit wins because it is applied last.
