@@ -14,7 +14,7 @@ namespace mivaria
             InitializeComponent();
 
             // Set default values
-            this.textBoxPort.Text = "3389";
+            this.textBoxPort.Text = GlobalVariables.defaultRdpPort.ToString();
             this.comboBoxAudio.SelectedIndex = 0;
             this.comboBoxColorDepth.SelectedIndex = 4;
             

@@ -47,14 +47,14 @@ namespace mivaria
         public string Port
         {
             get { return _port.ToString(); }
-            // Any value that is not an integer from 0 to 65535 falls back to 3389 instead of
-            // throwing, so the getter always returns a parseable port.
+            // Any value that is not an integer from 0 to 65535 falls back to the default port
+            // instead of throwing, so the getter always returns a parseable port.
             set
             {
                 if (Validator.ValidatePortNumber(value))
                     _port = int.Parse(value);
                 else
-                    _port = 3389;
+                    _port = GlobalVariables.defaultRdpPort;
             }
         }
 
@@ -93,8 +93,8 @@ namespace mivaria
         public RdpAx()
         {
             base.OnDisconnected += new AxMSTSCLib.IMsTscAxEvents_OnDisconnectedEventHandler(RdpAx_OnDisconnected);
-            // Goes through the validating setter, so a new control starts on port 3389.
-            this.Port = "3389";
+            // Goes through the validating setter, so a new control starts on the default port.
+            this.Port = GlobalVariables.defaultRdpPort.ToString();
         }
 
         /// <summary>
