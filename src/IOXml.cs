@@ -53,15 +53,15 @@ namespace mivaria
 		private static bool SaveGroup(ref RdpTreeNode node, ref XmlDocument doc)
 		{
 			XmlNode config_node = null;
-			XmlNode group_node = null;
+			XmlNode groups_node = null;
 			
 			// XPath to see if the group already exists
 			config_node = doc.SelectSingleNode("/mivaria/groups/group[@guid = " + XPathLiteral(node.Name) + "]");
-			group_node = doc.SelectSingleNode("/mivaria/groups");
+			groups_node = doc.SelectSingleNode("/mivaria/groups");
 			
 			// if the config is NULL, we need to create a new one
 			if(config_node == null &&
-			   group_node != null)
+			   groups_node != null)
 			{
 				// Group node
 				XmlNode _node = doc.CreateNode(XmlNodeType.Element, "group", "");
@@ -71,30 +71,30 @@ namespace mivaria
 				XmlAttribute _parent = doc.CreateAttribute("parent");
 				// name
 				XmlAttribute _name = doc.CreateAttribute("name");
-				// expview
-				XmlAttribute _expview = doc.CreateAttribute("expand");
+				// expand
+				XmlAttribute _expand = doc.CreateAttribute("expand");
 				
 				_guid.Value = node.Name;
 				_parent.Value = node.Group;
 				_name.Value = node.Text;
 				// Stored as the text "true" or "false", because the loader compares against "true"
 				// exactly.
-				_expview.Value = ( node.ExpandWhenLoaded ? "true" : "false" );
+				_expand.Value = ( node.ExpandWhenLoaded ? "true" : "false" );
 				
 				// we attach them all to the new group node
 				_node.Attributes.Append(_guid);
 				_node.Attributes.Append(_parent);
 				_node.Attributes.Append(_name);
-				_node.Attributes.Append(_expview);
+				_node.Attributes.Append(_expand);
 				
 				// and append this new node (with attributes) the the xml doc root
-				group_node.AppendChild(_node);
+				groups_node.AppendChild(_node);
 				return true;
 				
 			}
 			
 			else if(config_node != null &&
-			        group_node != null)
+			        groups_node != null)
 			{
 				// change the value on everything as there is security
 				// implemented when we change the XML document
@@ -121,15 +121,15 @@ namespace mivaria
 		private static bool SaveHost(ref RdpTreeNode node, ref XmlDocument doc)
 		{
 			XmlNode config_node = null;
-			XmlNode host_node = null;
+			XmlNode hosts_node = null;
 			
 			// XPath to see if a host already exists
 			config_node = doc.SelectSingleNode("/mivaria/hosts/host[@guid = " + XPathLiteral(node.Name) + "]" );
-			host_node = doc.SelectSingleNode("/mivaria/hosts");
+			hosts_node = doc.SelectSingleNode("/mivaria/hosts");
 			
 			// Works like SaveGroup. A missing "hosts" element gives false, and nothing is written.
 			if (config_node == null &&
-			    host_node != null)
+			    hosts_node != null)
 			{
 				// host node
 				XmlNode _node = doc.CreateNode(XmlNodeType.Element, "host", "");
@@ -162,12 +162,12 @@ namespace mivaria
 				_node.Attributes.Append(_options);
 				
 				// and append this new node (with attributes) the the xml doc root
-				host_node.AppendChild(_node);
+				hosts_node.AppendChild(_node);
 				return true;
 			}
 			
 			else if(config_node != null &&
-			        host_node != null)
+			        hosts_node != null)
 			{
 				// change the value on everything as there is security
 				// implemented when we change the XML document
@@ -265,7 +265,7 @@ namespace mivaria
 		/// </summary>
 		private static void RemoveRdpTreeNodeGroup(ref XmlDocument doc, string guid)
 		{
-			XmlNode nodes = doc.SelectSingleNode("/mivaria/groups");
+			XmlNode groups = doc.SelectSingleNode("/mivaria/groups");
 			XmlNode node  = doc.SelectSingleNode("/mivaria/groups/group[@guid = " + XPathLiteral(guid) + "]");
 			
 			// first remove ny child groups we have; the lists are copied first, since removing nodes
@@ -292,7 +292,7 @@ namespace mivaria
 			}
 			
 			// and our selected node
-			nodes.RemoveChild(node);
+			groups.RemoveChild(node);
 		}
 		
 		/// <summary>
@@ -324,11 +324,11 @@ namespace mivaria
 				}
 				else if (node.NodeType == RdpTreeNode.NodeTypes.Host)
 				{
-					XmlNode nodes = doc.SelectSingleNode("/mivaria/hosts");
-					XmlNode no = doc.SelectSingleNode("/mivaria/hosts/host[@guid = " + XPathLiteral(node.Name) + "]");
+					XmlNode hosts = doc.SelectSingleNode("/mivaria/hosts");
+					XmlNode host = doc.SelectSingleNode("/mivaria/hosts/host[@guid = " + XPathLiteral(node.Name) + "]");
 					// The host must exist. When the guid is not found, RemoveChild gets null, and
 					// that exception is not one of the two caught below.
-					nodes.RemoveChild(no);
+					hosts.RemoveChild(host);
 				}
 				
 				// and save the document
@@ -369,7 +369,7 @@ namespace mivaria
 				newRdpNode.Name  = node.Attributes.GetNamedItem("guid").Value;
 				newRdpNode.Group = node.Attributes.GetNamedItem("parent").Value;
 				newRdpNode.Text  = node.Attributes.GetNamedItem("name").Value;
-				newRdpNode.ExpandWhenLoaded = ( node.Attributes.GetNamedItem("expand").Value == "true" ? true : false );
+				newRdpNode.ExpandWhenLoaded = node.Attributes.GetNamedItem("expand").Value == "true";
 				
 				rdpList.Add(newRdpNode);
 				
@@ -504,7 +504,7 @@ namespace mivaria
 				
 				// A preference element without a "value" attribute throws NullReferenceException
 				// here, and this method does not catch it.
-				_value = node.Attributes["value"].Value.ToString();
+				_value = node.Attributes["value"].Value;
 				Debug.WriteToLog("GetPreferenceFromXml: " + _name + " = " + _value);
 				
 				return true;
