@@ -23,7 +23,7 @@ namespace mivaria
         /// 3389 is the standard RDP port, used when a connection specifies none.
         /// </summary>
         public static int defaultRdpPort = 3389;
-        public static int defaultRdpOption = 105; // 101 + 4
+        public static int defaultRdpOption = 105; // 1 + 8 + 32 + 64: audio, keyboard, clipboard, drives
         public static bool rememberWindowState = false;
         public static int xmlConfigurationVersion = 1;
         public static string backgroundImagePath = string.Empty;
