@@ -32,7 +32,7 @@ namespace mivaria
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormHost));
             this.imageListIcons = new System.Windows.Forms.ImageList(this.components);
             this.buttonCancel = new System.Windows.Forms.Button();
-            this.buttonConnect = new System.Windows.Forms.Button();
+            this.buttonSave = new System.Windows.Forms.Button();
             this.tabControlSettings = new System.Windows.Forms.TabControl();
             this.tabPageBasic = new System.Windows.Forms.TabPage();
             this.groupBoxOptions = new System.Windows.Forms.GroupBox();
@@ -94,15 +94,15 @@ namespace mivaria
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
-            // buttonConnect
+            // buttonSave
             // 
-            this.buttonConnect.Location = new System.Drawing.Point(273, 6);
-            this.buttonConnect.Name = "buttonConnect";
-            this.buttonConnect.Size = new System.Drawing.Size(83, 23);
-            this.buttonConnect.TabIndex = 3;
-            this.buttonConnect.Text = "Save";
-            this.buttonConnect.UseVisualStyleBackColor = true;
-            this.buttonConnect.Click += new System.EventHandler(this.buttonConnect_Click);
+            this.buttonSave.Location = new System.Drawing.Point(273, 6);
+            this.buttonSave.Name = "buttonSave";
+            this.buttonSave.Size = new System.Drawing.Size(83, 23);
+            this.buttonSave.TabIndex = 3;
+            this.buttonSave.Text = "Save";
+            this.buttonSave.UseVisualStyleBackColor = true;
+            this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
             // tabControlSettings
             // 
@@ -471,7 +471,7 @@ namespace mivaria
             // 
             this.panelButtons.Controls.Add(this.buttonCancel);
             this.panelButtons.Controls.Add(this.buttonSetAsDefault);
-            this.panelButtons.Controls.Add(this.buttonConnect);
+            this.panelButtons.Controls.Add(this.buttonSave);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelButtons.Location = new System.Drawing.Point(3, 287);
             this.panelButtons.Name = "panelButtons";
@@ -516,7 +516,7 @@ namespace mivaria
         #endregion
 
         private System.Windows.Forms.Button buttonCancel;
-        private System.Windows.Forms.Button buttonConnect;
+        private System.Windows.Forms.Button buttonSave;
         private System.Windows.Forms.ImageList imageListIcons;
         private System.Windows.Forms.TabControl tabControlSettings;
         private System.Windows.Forms.TabPage tabPageBasic;

@@ -272,7 +272,7 @@ namespace mivaria
             DialogResult = DialogResult.Cancel;
         }
 
-        private void buttonConnect_Click(object sender, EventArgs e)
+        private void buttonSave_Click(object sender, EventArgs e)
         {            
             DialogResult = DialogResult.OK;
         }
